@@ -1,0 +1,37 @@
+using GoogleMobileAds.Common;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in is static, so the tests run one at a time.
+[CollectionDefinition("Engine", DisableParallelization = true)]
+public class EngineCollection {
+}
+
+// Each test starts on an empty scene and plays half-second frames.
+public abstract class SceneTest {
+
+	protected SceneTest () {
+		Engine.Reset();
+		AdNetworkClient.made.Clear();
+	}
+
+	protected static T With<T> (string name = "Object", string tag = "Untagged") where T : Component, new() {
+		return Program.Make(name, tag).AddComponent<T>();
+	}
+
+	protected static GameObject Named (string name) {
+		return Engine.scene.Find(gameObject => gameObject.name == name);
+	}
+
+	protected static void Frames (int count) {
+		for (int frame = 0; frame < count; frame++) {
+			Engine.Frame(0.5f);
+		}
+	}
+
+	// One frame with a single touch.
+	protected static void Touch (float x, float y, TouchPhase phase) {
+		Input.touches = new[] { new Touch { position = new Vector2(x, y), phase = phase } };
+		Frames(1);
+	}
+}
