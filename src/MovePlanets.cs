@@ -11,6 +11,6 @@ public class MovePlanets : MonoBehaviour{
 	
 	void Start() {
 		// Vertical drift is random within ±0.5, so planets spread out.
-		rigidbody2D.velocity = new Vector2 (planetSpeed.y, Random.Range(-maxPlanetSpeedDeviation, maxPlanetSpeedDeviation));
+		rigidbody2D.velocity = new Vector2 (planetSpeed.x, Random.Range(-maxPlanetSpeedDeviation, maxPlanetSpeedDeviation));
 	}
 }
