@@ -95,10 +95,9 @@ public class BmainPlanet : MonoBehaviour {
 				scoreCounter += greenDonutValue;
 				playerScore.text = ""+scoreCounter;
 				break;
-			// Plays the red donut clip, the same as RedDonutTag.
 			case "CrimsonDonutTag":
 				Destroy(coll.gameObject);
-				audio.PlayOneShot(redDonutEatingSound);
+				audio.PlayOneShot(crimsonDonutEatingSound);
 				gameOver(scoreCounter);
 				break;
 			case "YellowDonutTag":
