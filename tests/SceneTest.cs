@@ -1,3 +1,4 @@
+using System;
 using GoogleMobileAds.Common;
 using UnityEngine;
 using Xunit;
@@ -19,6 +20,11 @@ public abstract class SceneTest {
 		return Program.Make(name, tag).AddComponent<T>();
 	}
 
+	// Adds a script by its type, as a scene does.
+	protected static MonoBehaviour Add (GameObject gameObject, Type script) {
+		return (MonoBehaviour) typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(gameObject, null);
+	}
+
 	protected static GameObject Named (string name) {
 		return Engine.scene.Find(gameObject => gameObject.name == name);
 	}
@@ -30,8 +36,8 @@ public abstract class SceneTest {
 	}
 
 	// One frame with a single touch.
-	protected static void Touch (float x, float y, TouchPhase phase) {
+	protected static void Touch (float x, float y, TouchPhase phase, float seconds = 0.5f) {
 		Input.touches = new[] { new Touch { position = new Vector2(x, y), phase = phase } };
-		Frames(1);
+		Engine.Frame(seconds);
 	}
 }
