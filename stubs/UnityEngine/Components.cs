@@ -71,13 +71,8 @@ namespace UnityEngine {
 			get { return new Quaternion(0, 0, 0, 1); }
 		}
 
-		// Degrees, turned about z, then x, then y.
+		// Degrees, turned about z, then x, then y; the quaternion is computed from them.
 		public Vector3 eulerAngles {
-			get {
-				return new Vector3(Degrees(Math.Asin(Math.Clamp(2 * (w * x - y * z), -1, 1))),
-					Degrees(Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y))),
-					Degrees(Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z))));
-			}
 			set {
 				double half = Math.PI / 360;
 				double cx = Math.Cos(value.x * half), sx = Math.Sin(value.x * half);
@@ -88,10 +83,6 @@ namespace UnityEngine {
 				z = (float) (cx * cy * sz - sx * sy * cz);
 				w = (float) (cx * cy * cz + sx * sy * sz);
 			}
-		}
-
-		static float Degrees (double radians) {
-			return (float) ((radians * 180 / Math.PI + 360) % 360);
 		}
 	}
 
