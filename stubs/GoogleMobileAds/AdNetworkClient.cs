@@ -75,10 +75,15 @@ namespace GoogleMobileAds.Common
 
 		public void DestroyBannerView()
 		{
-			DestroyInterstitial();
+			Destroy();
 		}
 
 		public void DestroyInterstitial()
+		{
+			Destroy();
+		}
+
+		private void Destroy()
 		{
 			Debug.Log("Ad " + adUnitId + " destroyed");
 			created = loaded = shown = false;
