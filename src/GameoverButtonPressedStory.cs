@@ -10,7 +10,7 @@ public class GameoverButtonPressedStory : MonoBehaviour {
 		
 		// Acts on release, not press, so a touch counts as a button tap only once the finger
 		// lifts.
-		if( Input.GetTouch(0).phase == TouchPhase.Ended) {
+		if( Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended) {
 			Vector3 worldTouchPoint = Camera.main.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
 
 			// A zero-direction ray tests only the touched point, so each button needs a 2D

@@ -21,7 +21,7 @@ public class PressPauseStory : MonoBehaviour {
 	
 	void checkTouchAndroid(){
 		
-		if( Input.GetTouch(0).phase == TouchPhase.Ended) {
+		if( Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended) {
 			Vector3 worldTouchPoint = Camera.main.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
 
 			RaycastHit2D myHit = Physics2D.Raycast((Vector2) worldTouchPoint, Vector2.zero);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using GoogleMobileAds.Common;
 using UnityEngine;
 using Xunit;
@@ -8,10 +9,12 @@ using Xunit;
 public class EngineCollection {
 }
 
-// Each test starts on an empty scene and plays half-second frames.
+// Each test starts on an empty scene and plays half-second frames; the log is kept.
 public abstract class SceneTest {
+	protected StringWriter log = new StringWriter();
 
 	protected SceneTest () {
+		Console.SetOut(log);
 		Engine.Reset();
 		AdNetworkClient.made.Clear();
 	}

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -77,6 +76,7 @@ public class ScreenTests : SceneTest {
 		Touch(30, 0, TouchPhase.Ended);
 		Assert.Equal("tutorial4", Application.loadedLevelName);
 		Assert.Equal(1, Time.timeScale);
+		Assert.DoesNotContain("Exception", log.ToString());
 	}
 
 	[Theory]
@@ -87,12 +87,14 @@ public class ScreenTests : SceneTest {
 		Button("Restart", 0);
 		Button("Home", 10);
 		Add(Program.Make("Menu", "Untagged"), script);
+		Frames(1);
 		Touch(50, 0, TouchPhase.Ended);
 		Assert.Null(Application.loadedLevelName);
 		Touch(0, 0, TouchPhase.Ended);
 		Assert.Equal(restart, Application.loadedLevelName);
 		Touch(10, 0, TouchPhase.Ended);
 		Assert.Equal("tutorial4", Application.loadedLevelName);
+		Assert.DoesNotContain("Exception", log.ToString());
 	}
 
 	[Fact]
@@ -171,12 +173,8 @@ public class ScreenTests : SceneTest {
 
 	[Fact]
 	public void MyFirstScriptLogsItsTitleAtStartThenEachFrame () {
-		TextWriter console = Console.Out;
-		StringWriter log = new StringWriter();
-		Console.SetOut(log);
 		With<MyFirstScript>();
 		Frames(2);
-		Console.SetOut(console);
 		string[] lines = log.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
 		Assert.Equal(new[] { "Inside start().", "Frame Count: 1Time: 0.5", "Frame Count: 2Time: 1" }, lines[1..]);
 	}
