@@ -48,11 +48,11 @@ public class MoveBus : MonoBehaviour {
 			// character.
 			Vector3 distanceVec = (touchVec - worldVec).normalized;
 			
-			if (Input.GetTouch(0).phase == TouchPhase.Began) {
+			if (touch.phase == TouchPhase.Began) {
 				//start rotating the floppy disc
 				startRotatingFloppyAndStopIt();
 				
-			}else if (Input.GetTouch(0).phase == TouchPhase.Ended){
+			}else if (touch.phase == TouchPhase.Ended){
 				
 				//check if sprinting
 				//give extra velocity if it is sprinting
