@@ -62,8 +62,8 @@ public class AllInOne : MonoBehaviour {
 		// Start volume control stuff
 		// ------------------------------
 		if (slider) {
-			// Without a saved "CurVol" key this reads 0, so the first run starts silent.
-			audio.volume = PlayerPrefs.GetFloat("CurVol");
+			// Without a saved "CurVol" key the source keeps its own volume.
+			audio.volume = PlayerPrefs.GetFloat("CurVol", audio.volume);
 			slider.value = audio.volume; 
 		} 
 		// ------------------------------

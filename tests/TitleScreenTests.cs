@@ -39,7 +39,8 @@ public class TitleScreenTests : SceneTest {
 	public void VolumeControlIsRestoredByTheNextStart () {
 		AllInOne titleScreen = Program.TitleScreen();
 		Frames(1);
-		Assert.Equal(0, titleScreen.audio.volume);
+		Assert.Equal(1, titleScreen.audio.volume);
+		Assert.Equal(1, titleScreen.slider.value);
 		titleScreen.VolumeControl(0.25f);
 		foreach (GameObject gameObject in Engine.scene.ToArray()) {
 			Object.Destroy(gameObject);

@@ -200,8 +200,8 @@ namespace UnityEngine {
 			return Get(key, 0);
 		}
 
-		public static float GetFloat (string key) {
-			return Get(key, 0f);
+		public static float GetFloat (string key, float defaultValue = 0f) {
+			return Get(key, defaultValue);
 		}
 
 		public static string GetString (string key) {
