@@ -15,4 +15,9 @@ public class justBanner : MonoBehaviour {
 	
 	void Update () {
 	}
+	
+	// Leaving the scene takes the banner down with it.
+	void OnDestroy () {
+		bannerView.Destroy();
+	}
 }

@@ -53,12 +53,14 @@ public class TitleScreenTests : SceneTest {
 
 	[Fact]
 	public void JustBannerShowsASmartBannerAtTheBottom () {
-		With<justBanner>();
+		justBanner script = With<justBanner>();
 		Frames(1);
 		AdNetworkClient banner = AdNetworkClient.made.Single();
 		Assert.Same(AdSize.SmartBanner, banner.adSize);
 		Assert.Equal(AdPosition.Bottom, banner.position);
 		Assert.True(banner.loaded && banner.shown);
+		Object.Destroy(script.gameObject);
+		Assert.False(banner.created || banner.shown);
 	}
 
 	[Fact]

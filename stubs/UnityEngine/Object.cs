@@ -28,12 +28,16 @@ namespace UnityEngine {
 			return (object) obj == null || obj.destroyed;
 		}
 
+		// A script that was awake gets OnDestroy.
 		public static void Destroy (Object obj) {
 			obj.destroyed = true;
 			if (obj is GameObject gameObject) {
 				Engine.scene.Remove(gameObject);
 				foreach (Component component in gameObject.components) {
 					component.destroyed = true;
+					if (component is MonoBehaviour script && script.awoken) {
+						Engine.Call(script, "OnDestroy");
+					}
 				}
 			}
 		}

@@ -24,5 +24,10 @@ namespace GoogleMobileAds.Api
 		{
 			client.ShowBannerView();
 		}
+
+		public void Destroy()
+		{
+			client.DestroyBannerView();
+		}
 	}
 }
