@@ -3,8 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 
 /// <summary>
-/// Spawns copies of five planet kinds, each on its own timer. Each kind keeps a list whose last
-/// entry is the template for the next clone.
+/// Spawns copies of five planet kinds, each on its own timer. Each kind clones a hidden copy of the
+/// object placed in the scene, which nothing can eat or destroy, and keeps a list of its planets.
 /// </summary>
 public class CreatePlanets : MonoBehaviour {
 	
@@ -12,30 +12,34 @@ public class CreatePlanets : MonoBehaviour {
 	public float timeForNewBluePlanet;
 	float currentBlueTime;
 	Vector3 initialBluePlanetPos;
+	GameObject bluePlanetTemplate;
 	
 	public GameObject initialRedPlanet;
 	public float timeForNewRedPlanet;
 	float currentRedTime;
 	Vector3 initialRedPlanetPos;
+	GameObject redPlanetTemplate;
 	
 	public GameObject initialYellowPlanet;
 	public float timeForNewYellowPlanet;
 	float currentYellowTime;
 	Vector3 initialYellowPlanetPos;
+	GameObject yellowPlanetTemplate;
 	
 	public GameObject initialGreenPlanet;
 	public float timeForNewGreenPlanet;
 	float currentGreenTime;
 	Vector3 initialGreenPlanetPos;
+	GameObject greenPlanetTemplate;
 	
 	public GameObject initialBonusPlanet;
 	public float timeForNewBonusPlanet;
 	float currentBonusTime;
 	Vector3 initialBonusPlanetPos;
+	GameObject bonusPlanetTemplate;
 	
 	/// <summary>
-	/// Each list is seeded in Start with the object placed in the scene, so the first clone copies
-	/// it.
+	/// Each list is seeded in Start with the object placed in the scene.
 	/// </summary>
 	List<GameObject> newBluePlanet = new List<GameObject>();
 	List<GameObject> newRedPlanet = new List<GameObject>();
@@ -49,18 +53,23 @@ public class CreatePlanets : MonoBehaviour {
 	void Start () {
 		newBluePlanet.Add (initialBluePlanet);
 		initialBluePlanetPos = initialBluePlanet.transform.position;
+		bluePlanetTemplate = hiddenCopy(initialBluePlanet);
 		
 		newRedPlanet.Add (initialRedPlanet);
 		initialRedPlanetPos = initialRedPlanet.transform.position;
+		redPlanetTemplate = hiddenCopy(initialRedPlanet);
 		
 		newYellowPlanet.Add (initialYellowPlanet);
 		initialYellowPlanetPos = initialYellowPlanet.transform.position;
+		yellowPlanetTemplate = hiddenCopy(initialYellowPlanet);
 		
 		newGreenPlanet.Add (initialGreenPlanet);
 		initialGreenPlanetPos = initialGreenPlanet.transform.position;
+		greenPlanetTemplate = hiddenCopy(initialGreenPlanet);
 
 		newBonusPlanet.Add (initialBonusPlanet);
 		initialBonusPlanetPos = initialBonusPlanet.transform.position;;
+		bonusPlanetTemplate = hiddenCopy(initialBonusPlanet);
 	}
 
 	/// <summary>
@@ -89,44 +98,58 @@ public class CreatePlanets : MonoBehaviour {
 		// Each later clone needs the full interval again.
 		if (Time.time - currentBlueTime > timeForNewBluePlanet) {
 			currentBlueTime = Time.time;
-			// Clones the newest entry, not the seed, so the list must never be empty.
-			newBluePlanet.Add (Instantiate (newBluePlanet[newBluePlanet.Count - 1], new Vector3(initialBluePlanetPos.x, initialBluePlanetPos.y + randomYOffset(), initialBluePlanetPos.z), Quaternion.identity) as GameObject);
+			// Clones the hidden copy, so eaten planets and an emptied list don't stop the spawning.
+			newBluePlanet.Add (Instantiate (bluePlanetTemplate, new Vector3(initialBluePlanetPos.x, initialBluePlanetPos.y + randomYOffset(), initialBluePlanetPos.z), Quaternion.identity) as GameObject);
 			// The name uses the count after the add. The seed plus the first clone gives
 			// "BluePlanet2".
 			newBluePlanet[newBluePlanet.Count-1].name = "BluePlanet" + newBluePlanet.Count;
+			newBluePlanet[newBluePlanet.Count-1].SetActive (true);
 		}
 	}
 	
 	void createNewRedPlanet() {
 		if (Time.time - currentRedTime > timeForNewRedPlanet) {
 			currentRedTime = Time.time;
-			newRedPlanet.Add (Instantiate (newRedPlanet[newRedPlanet.Count - 1], new Vector3(initialRedPlanetPos.x, initialRedPlanetPos.y + randomYOffset(), initialRedPlanetPos.z), Quaternion.identity) as GameObject);
+			newRedPlanet.Add (Instantiate (redPlanetTemplate, new Vector3(initialRedPlanetPos.x, initialRedPlanetPos.y + randomYOffset(), initialRedPlanetPos.z), Quaternion.identity) as GameObject);
 			newRedPlanet[newRedPlanet.Count-1].name = "RedPlanet" + newRedPlanet.Count;
+			newRedPlanet[newRedPlanet.Count-1].SetActive (true);
 		}
 	}
 	
 	void createNewYellowPlanet() {
 		if (Time.time - currentYellowTime > timeForNewYellowPlanet) {
 			currentYellowTime = Time.time;
-			newYellowPlanet.Add (Instantiate (newYellowPlanet[newYellowPlanet.Count - 1], new Vector3(initialYellowPlanetPos.x, initialYellowPlanetPos.y + randomYOffset(), initialYellowPlanetPos.z), Quaternion.identity) as GameObject);
+			newYellowPlanet.Add (Instantiate (yellowPlanetTemplate, new Vector3(initialYellowPlanetPos.x, initialYellowPlanetPos.y + randomYOffset(), initialYellowPlanetPos.z), Quaternion.identity) as GameObject);
 			newYellowPlanet[newYellowPlanet.Count-1].name = "YellowPlanet" + newYellowPlanet.Count;
+			newYellowPlanet[newYellowPlanet.Count-1].SetActive (true);
 		}
 	}
 	
 	void createNewGreenPlanet() {
 		if (Time.time - currentGreenTime > timeForNewGreenPlanet) {
 			currentGreenTime = Time.time;
-			newGreenPlanet.Add (Instantiate (newGreenPlanet[newGreenPlanet.Count - 1], new Vector3(initialGreenPlanetPos.x, initialGreenPlanetPos.y + randomYOffset(), initialGreenPlanetPos.z), Quaternion.identity) as GameObject);
+			newGreenPlanet.Add (Instantiate (greenPlanetTemplate, new Vector3(initialGreenPlanetPos.x, initialGreenPlanetPos.y + randomYOffset(), initialGreenPlanetPos.z), Quaternion.identity) as GameObject);
 			newGreenPlanet[newGreenPlanet.Count-1].name = "GreenPlanet" + newGreenPlanet.Count;
+			newGreenPlanet[newGreenPlanet.Count-1].SetActive (true);
 		}
 	}
 	
 	void createNewBonusPlanet() {
 		if (Time.time - currentBonusTime > timeForNewBonusPlanet) {
 			currentBonusTime = Time.time;
-			newBonusPlanet.Add (Instantiate (newBonusPlanet[newBonusPlanet.Count - 1], new Vector3(initialBonusPlanetPos.x, initialBonusPlanetPos.y + randomYOffset(), initialBonusPlanetPos.z), Quaternion.identity) as GameObject);
+			newBonusPlanet.Add (Instantiate (bonusPlanetTemplate, new Vector3(initialBonusPlanetPos.x, initialBonusPlanetPos.y + randomYOffset(), initialBonusPlanetPos.z), Quaternion.identity) as GameObject);
 			newBonusPlanet[newBonusPlanet.Count-1].name = "BonusPlanet" + newBonusPlanet.Count;
+			newBonusPlanet[newBonusPlanet.Count-1].SetActive (true);
 		}
+	}
+
+	/// <summary>
+	/// An inactive copy of the planet is never hit, so it stays to be cloned.
+	/// </summary>
+	GameObject hiddenCopy(GameObject planet) {
+		GameObject copy = Instantiate (planet, planet.transform.position, Quaternion.identity) as GameObject;
+		copy.SetActive (false);
+		return copy;
 	}
 
 	/// <summary>

@@ -137,13 +137,17 @@ public class StageTests : SceneTest {
 			Assert.InRange(clone.transform.position.y, -3.5f, 5);
 			Assert.Equal(2, clone.transform.position.z);
 		}
-		spawner.timeForNewBluePlanet = 40;
 		UnityEngine.Object.Destroy(Named("BluePlanet2"));
+		Frames(3);
+		Assert.NotNull(Named("BluePlanet3"));
+		spawner.timeForNewBluePlanet = 40;
+		UnityEngine.Object.Destroy(Named("BluePlanet"));
+		UnityEngine.Object.Destroy(Named("BluePlanet3"));
 		for (int second = 0; second < 41; second++) {
 			Engine.Frame(1);
 		}
-		Assert.NotNull(Named("BluePlanet2"));
-		Assert.Null(Named("BluePlanet3"));
+		Assert.NotNull(Named("BluePlanet1"));
+		Assert.Null(Named("BluePlanet2"));
 	}
 
 	[Theory]

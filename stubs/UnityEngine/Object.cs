@@ -42,8 +42,12 @@ namespace UnityEngine {
 			}
 		}
 
-		// Copies a GameObject with its components and their field values.
+		// Copies a GameObject with its components and their field values; a destroyed one can't
+		// be copied, as in the engine.
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
+			if (!original) {
+				throw new System.ArgumentException("The object to instantiate is null or destroyed.");
+			}
 			GameObject source = (GameObject) original;
 			GameObject copy = new GameObject(source.name + "(Clone)");
 			copy.tag = source.tag;
