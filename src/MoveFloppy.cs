@@ -43,7 +43,7 @@ public class MoveFloppy : MonoBehaviour {
 	void moveFloppyAndroid() {
 		foreach (Touch touch in Input.touches){
 			Vector3 worldVec =Camera.main.WorldToScreenPoint(transform.position);
-			Vector3 touchVec =(Vector3) touch.position;
+			Vector3 touchVec =touch.position;
 			// Normalizing makes launch speed independent of how far the finger is from the
 			// character.
 			Vector3 distanceVec = (touchVec - worldVec).normalized;
@@ -92,6 +92,6 @@ public class MoveFloppy : MonoBehaviour {
 		myQuat.eulerAngles = new Vector3(0,0,0);
 		rigidbody2D.fixedAngle = true;
 		rigidbody2D.transform.rotation = myQuat;
-		rigidbody2D.velocity = (Vector2) (distanceVec * velocity);
+		rigidbody2D.velocity = distanceVec * velocity;
 	}
 }

@@ -22,9 +22,9 @@ public class PressPause : MonoBehaviour {
 	void checkTouchAndroid(){
 		
 		if( Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended) {
-			Vector3 worldTouchPoint = Camera.main.ScreenToWorldPoint((Vector3) Input.GetTouch(0).position);
+			Vector3 worldTouchPoint = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
 
-			RaycastHit2D myHit = Physics2D.Raycast((Vector2) worldTouchPoint, Vector2.zero);
+			RaycastHit2D myHit = Physics2D.Raycast(worldTouchPoint, Vector2.zero);
 			
 			if( myHit.collider != null) {
 				switch (myHit.collider.name) {
