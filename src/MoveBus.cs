@@ -86,12 +86,8 @@ public class MoveBus : MonoBehaviour {
 	}
 	
 	void stopRotatingFloppyAndMoveIt(Vector3 distanceVec, float velocity) {
-		// A new Quaternion is all zeros, not identity; setting zero Euler angles makes it the
-		// identity rotation.
-		Quaternion myQuat = new Quaternion();
-		myQuat.eulerAngles = new Vector3(0,0,0);
 		rigidbody2D.fixedAngle = true;
-		rigidbody2D.transform.rotation = myQuat;
+		rigidbody2D.transform.rotation = Quaternion.identity;
 		rigidbody2D.velocity = distanceVec * velocity;
 	}
 }

@@ -70,20 +70,6 @@ namespace UnityEngine {
 		public static Quaternion identity {
 			get { return new Quaternion(0, 0, 0, 1); }
 		}
-
-		// Degrees, turned about z, then x, then y; the quaternion is computed from them.
-		public Vector3 eulerAngles {
-			set {
-				double half = Math.PI / 360;
-				double cx = Math.Cos(value.x * half), sx = Math.Sin(value.x * half);
-				double cy = Math.Cos(value.y * half), sy = Math.Sin(value.y * half);
-				double cz = Math.Cos(value.z * half), sz = Math.Sin(value.z * half);
-				x = (float) (sx * cy * cz + cx * sy * sz);
-				y = (float) (cx * sy * cz - sx * cy * sz);
-				z = (float) (cx * cy * sz - sx * sy * cz);
-				w = (float) (cx * cy * cz + sx * sy * sz);
-			}
-		}
 	}
 
 	public struct Color {
