@@ -68,7 +68,7 @@ public class CreatePlanets : MonoBehaviour {
 		greenPlanetTemplate = hiddenCopy(initialGreenPlanet);
 
 		newBonusPlanet.Add (initialBonusPlanet);
-		initialBonusPlanetPos = initialBonusPlanet.transform.position;;
+		initialBonusPlanetPos = initialBonusPlanet.transform.position;
 		bonusPlanetTemplate = hiddenCopy(initialBonusPlanet);
 	}
 
